@@ -20,4 +20,15 @@ public class PreviewRuleProviderTests
         Assert.Same(rule, provider.GetPreviewRule("canhatch"));
         Assert.Null(provider.GetPreviewRule("Unknown"));
     }
+
+    [Fact]
+    public void GetPreviewControlHandsBackTheControlAddedUnderThatName()
+    {
+        var provider = new PreviewRuleProvider();
+        var control = new LivePreviewControl();
+        provider.AddPreviewControl("Hatch", control);
+
+        Assert.Same(control, provider.GetPreviewControl("Hatch"));
+        Assert.Null(provider.GetPreviewControl("Unknown"));
+    }
 }

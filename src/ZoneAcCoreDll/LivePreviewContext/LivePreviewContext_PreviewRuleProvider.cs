@@ -108,5 +108,10 @@ namespace Autodesk.AutoCAD.LivePreview
         }
         #endregion //IPreviewContextProvider Members
 
+        public void AddPreviewControl(string name, LivePreviewControl control)
+        {
+            mPreviewableControls[name] = control;
+        }
+
     }
 }
